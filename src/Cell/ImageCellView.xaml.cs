@@ -1,0 +1,19 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using IxvaVia.Converters;
+
+namespace IxvaVia.Cell
+{
+    [XamlFilePath("Cell/ImageCellView.xaml")]
+    public partial class ImageCellView : ContentView
+    {
+        /// <summary>
+        /// The binding context is itself the image source, since the XAML binds Source to "."
+        /// directly.
+        /// </summary>
+        public ImageCellView()
+        {
+            InitializeComponent();
+        }
+    }
+}

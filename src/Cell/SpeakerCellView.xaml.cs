@@ -1,0 +1,20 @@
+using IxvaVia.Converters;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace IxvaVia.Cell
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlFilePath("Cell/SpeakerCellView.xaml")]
+    public partial class SpeakerCellView : ContentView
+    {
+        /// <summary>
+        /// The binding context must expose ImageAddress, Name and Title, or those bindings show
+        /// blank.
+        /// </summary>
+        public SpeakerCellView()
+        {
+            InitializeComponent();
+        }
+    }
+}

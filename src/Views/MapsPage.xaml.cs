@@ -1,0 +1,31 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace IxvaVia.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class MapsPage : ContentPage
+    {
+        /// <summary>
+        /// Static, so every MapsPage shares one value; each new page overwrites it with its own
+        /// floor's label.
+        /// </summary>
+        public static string name;
+        public MapsPage(int floor)
+        {
+            InitializeComponent();
+
+            BindingContext = this;
+
+            // Build an HTML page showing the map image of the given floor
+            HtmlWebViewSource htmlSource = new HtmlWebViewSource();
+            // The image is given only as a relative file name, so it loads only if the web view
+            // resolves that name to a bundled file map{floor}.png.
+            htmlSource.Html = $@"<html><body>";
+            htmlSource.Html += $@"<img src='map{floor}.png'/> </ body > </ html >";
+            name = $@"SDC {floor} floor";
+
+            browser.Source = htmlSource;
+        }
+    }
+}
