@@ -4,7 +4,6 @@ using IxvaVia.Converters;
 
 namespace IxvaVia.Cell
 {
-    [XamlFilePath("Cell/ImageCellView.xaml")]
     public partial class ImageCellView : ContentView
     {
         /// <summary>

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 namespace IxvaVia.Cell
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Cell/SpeakerCellView.xaml")]
     public partial class SpeakerCellView : ContentView
     {
         /// <summary>

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace IxvaVia.Cell
 {
-    [XamlFilePath("Cell/SponsorCellView.xaml")]
     public partial class SponsorCellView : ContentView
     {
         /// <summary>

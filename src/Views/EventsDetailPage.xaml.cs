@@ -4,9 +4,7 @@ using System.ComponentModel;
 using IxvaVia.Converters;
 using IxvaVia.Models;
 using IxvaVia.ViewModels;
-using ImageCircle.Forms.Plugin.Abstractions;
 using Xamarin.Forms;
-using IxvaVia.Effects;
 using IxvaVia.Services;
 
 

@@ -2,6 +2,7 @@ using IxvaVia.Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -49,9 +50,9 @@ namespace IxvaVia.Views
                     id3 = selectedEvent.thirdID;
                     id4 = selectedEvent.fourID;
 
-                    // An image is added in speaker-list order, not presenter order, and an ID of 0
-                    // means no presenter in that slot.
-                    foreach (Data data in ViewModels.SpeakerViewModel.Lists)
+                    // Speakers are visited in presenter order, firstID to fourID, so the images
+                    // follow the presenters; an ID of 0 means no presenter in that slot.
+                    foreach (Data data in ViewModels.SpeakerViewModel.Lists.OrderBy(d => Array.IndexOf(new[] { id1, id2, id3, id4 }, d.ID)))
                     {
                         if (id1 == data.ID && id1 != 0)
                         {

@@ -1,3 +1,4 @@
+using IxvaVia.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -19,8 +20,9 @@ namespace IxvaVia.Views
 
             // Build an HTML page showing the map image of the given floor
             HtmlWebViewSource htmlSource = new HtmlWebViewSource();
-            // The image is given only as a relative file name, so it loads only if the web view
-            // resolves that name to a bundled file map{floor}.png.
+            // The image is given as a relative file name, which the web view resolves against the
+            // platform's base address of the bundled files, where map{floor}.png lies.
+            htmlSource.BaseUrl = DependencyService.Get<IBaseUrl>().Get();
             htmlSource.Html = $@"<html><body>";
             htmlSource.Html += $@"<img src='map{floor}.png'/> </ body > </ html >";
             name = $@"SDC {floor} floor";

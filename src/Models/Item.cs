@@ -1,0 +1,7 @@
+namespace IxvaVia.Models
+{
+    public class Item
+    {
+        public string Text { get; set; }
+    }
+}
