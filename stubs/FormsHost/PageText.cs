@@ -1,5 +1,6 @@
 // Part of the stand-in platform: prints what a page shows, its title and the text of its views in
-// order, a list's rows built from their templates (one row a line, group headers marked with #).
+// order, hidden views left out, a list's rows built from their templates (one row a line, group
+// headers marked with #).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +19,8 @@ namespace FormsHost
 
         static void Walk(Element element, List<string> lines)
         {
+            if (element is VisualElement view && (!view.IsVisible || view.Opacity == 0))
+                return;
             switch (element)
             {
                 case Label label:
