@@ -1,6 +1,6 @@
 // Part of the stand-in platform: prints what a page shows, its title and the text of its views in
-// order, hidden views left out, a list's rows built from their templates (one row a line, group
-// headers marked with #).
+// order (an image by its file), hidden views left out, a list's rows built from their templates
+// (one row a line, group headers marked with #).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,6 +34,9 @@ namespace FormsHost
                     return;
                 case Picker picker:
                     Add(lines, (picker.SelectedItem as string) ?? picker.Title);
+                    return;
+                case Image image when image.Source is FileImageSource file:
+                    Add(lines, $"(image {file.File})");
                     return;
                 case WebView web when web.Source is HtmlWebViewSource html:
                     Add(lines, $"{html.Html} (base {html.BaseUrl})");

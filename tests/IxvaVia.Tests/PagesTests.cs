@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using FormsHost;
 using IxvaVia.ViewModels;
@@ -30,12 +29,11 @@ namespace IxvaVia.Tests
             var app = Conference.Start();
 
             var sponsors = PageText.Lines(StandInPlatform.TapMenu(app, "Sponsors"));
-            Assert.Contains("Harbor Signs Foundation", sponsors);
+            Assert.Contains("(image sponsor_harbor.png) | Harbor Signs Foundation", sponsors);
             Assert.Equal(4, sponsors.Count);
 
-            var art = StandInPlatform.TapMenu(app, "Entertainment Art");
-            Assert.Equal("Entertainment Art", art.Title);
-            Assert.Equal(3, ((IEnumerable<string>)art.FindByName<ListView>("listView").ItemsSource).Count());
+            var art = PageText.Lines(StandInPlatform.TapMenu(app, "Entertainment Art"));
+            Assert.Equal(new[] { "== Entertainment Art", "(image art_storytelling.jpg)", "(image art_poetry.jpg)", "(image art_mural.jpg)" }, art);
 
             var committee = StandInPlatform.TapMenu(app, "Committee");
             Assert.Equal("\t\tCommittee", committee.Title);
