@@ -1,16 +1,9 @@
-using Xamarin.Forms;
-
 namespace IxvaVia.Controls
 {
     /// <summary>
-    /// The thin line below a card's body.
+    /// The thin line below a card's body, drawn as the header's.
     /// </summary>
-    public class FooterDivider : BoxView
+    public class FooterDivider : HeaderDivider
     {
-        public FooterDivider()
-        {
-            HeightRequest = 1;
-            Color = Color.LightGray;
-        }
     }
 }
