@@ -1,10 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using FormsHost;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xunit;
-using System.Collections.Generic;
 
 namespace IxvaVia.Tests
 {

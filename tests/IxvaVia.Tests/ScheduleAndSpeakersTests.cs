@@ -80,7 +80,6 @@ namespace IxvaVia.Tests
         [Fact]
         public void WithTheServerStoppedLoadingEndsNotBusyWithEmptyLists()
         {
-            Conference.Start();
             HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:1");
             var app = StandInPlatform.Start();
 
