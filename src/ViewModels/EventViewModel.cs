@@ -107,6 +107,7 @@ namespace IxvaVia.ViewModels
             }
             catch (Exception)
             {
+                await Application.Current.MainPage.DisplayAlert("Schedule not loaded", "The schedule could not be loaded. Please check your connection.", "Ok");
             }
             finally
             {

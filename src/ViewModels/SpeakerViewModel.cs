@@ -50,6 +50,7 @@ namespace IxvaVia.ViewModels
             }
             catch (Exception)
             {
+                await Application.Current.MainPage.DisplayAlert("Speakers not loaded", "The speakers could not be loaded. Please check your connection.", "Ok");
             }
             finally
             {

@@ -36,8 +36,8 @@ namespace IxvaVia.Views
                     string responseInString = System.Text.Encoding.UTF8.GetString(response);
                     wb.Dispose();
 
-                    // The form is reset only after the upload returns; any exception skips both
-                    // the alert and the reset, leaving the entries as typed.
+                    // The form is reset only after the upload returns; any exception skips the
+                    // reset, leaving the entries as typed, and tells the visitor it was not sent.
                     DisplayAlert("Send!", "Message been successful send", "ok");
                     monkeyNameLabel.Text = "Select a subject";
                     pick.Title = "Select a subject";
@@ -45,7 +45,10 @@ namespace IxvaVia.Views
                     name.Placeholder = "Enter your name here.";
                     comments.Text = string.Empty;
                 }
-                catch (Exception) {}
+                catch (Exception)
+                {
+                    DisplayAlert("Not sent", "Your comment could not be sent. Please try again.", "Ok");
+                }
             }
             else
             {

@@ -2,8 +2,10 @@
 // does what Forms.Init and a head project do: it sets the platform services, registers the app's
 // platform services, starts App and, as a platform does when the screen changes, sends the pages
 // that leave and show their Disappearing and Appearing. It draws nothing; alerts and opened
-// addresses are printed.
+// addresses are printed. What the app's loads post back to the main thread runs while Start
+// waits for them.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -43,6 +45,9 @@ namespace FormsHost
                 alert.SetResult(false);
             });
 
+            var mainThread = new MainThread();
+            var caller = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(mainThread);
             var app = new App();
             Application.Current = app;
             app.SendStart();
@@ -53,7 +58,8 @@ namespace FormsHost
 
             var deadline = DateTime.Now.AddSeconds(30);
             while ((MainPage.ev.IsBusy || MainPage.sp.IsBusy) && DateTime.Now < deadline)
-                Thread.Sleep(10);
+                mainThread.RunNext();
+            SynchronizationContext.SetSynchronizationContext(caller);
             return app;
         }
 
@@ -146,6 +152,23 @@ namespace FormsHost
             public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
             public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
             public void QuitApplication() => throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// The phone's main thread: what the app's awaits post here runs after the code that
+        /// started them, as a phone's UI thread runs it.
+        /// </summary>
+        class MainThread : SynchronizationContext
+        {
+            readonly BlockingCollection<Action> posted = new BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback callback, object state) => posted.Add(() => callback(state));
+
+            public void RunNext()
+            {
+                if (posted.TryTake(out var action, 10))
+                    action();
+            }
         }
 
         class StandInDeviceInfo : DeviceInfo

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using FormsHost;
 using Newtonsoft.Json;
 using Xamarin.Forms;
@@ -34,6 +35,20 @@ namespace IxvaVia.Tests
             Assert.Equal("Select a subject", page.FindByName<Picker>("pick").Title);
             Assert.Empty(page.FindByName<Entry>("name").Text);
             Assert.Empty(page.FindByName<Editor>("comments").Text);
+        }
+
+        [Fact]
+        public void WithTheServerStoppedTheVisitorIsToldAndTheFormIsKept()
+        {
+            var page = StandInPlatform.TapMenu(Conference.Start(), "Comments");
+            page.FindByName<Picker>("pick").SelectedIndex = 2;
+            page.FindByName<Entry>("name").Text = "Pat Doe";
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+
+            page.FindByName<Button>("send").SendClicked();
+
+            Assert.Equal("Not sent", StandInPlatform.Alerts.Last());
+            Assert.Equal("Pat Doe", page.FindByName<Entry>("name").Text);
         }
 
         [Fact]

@@ -51,7 +51,7 @@ namespace IxvaVia.Tests
         {
             File.WriteAllText(Path.Combine(Data, "schedule.json"), JsonConvert.SerializeObject(Schedule));
             File.WriteAllText(Path.Combine(Data, "speakers.json"), JsonConvert.SerializeObject(Speakers));
-            HttpClient.DefaultProxy = new WebProxy(url.Value);
+            HttpClient.DefaultProxy = WebRequest.DefaultWebProxy = new WebProxy(url.Value);
             return StandInPlatform.Start();
         }
     }

@@ -78,10 +78,13 @@ namespace IxvaVia.Tests
         }
 
         [Fact]
-        public void WithTheServerStoppedLoadingEndsNotBusyWithEmptyLists()
+        public void WithTheServerStoppedLoadingEndsNotBusyWithEmptyListsAndTheVisitorIsTold()
         {
             HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:1");
+            StandInPlatform.Alerts.Clear();
             var app = StandInPlatform.Start();
+
+            Assert.Equal(new[] { "Schedule not loaded", "Speakers not loaded" }, StandInPlatform.Alerts.OrderBy(a => a));
 
             Assert.False(MainPage.ev.IsBusy);
             Assert.False(MainPage.sp.IsBusy);
