@@ -104,10 +104,15 @@ namespace IxvaVia.Views
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            // Subscribed on every appearance with no matching removal, so each return to the page
-            // adds another handler.
+            // Subscribed on every appearance and removed when the page disappears.
             MainScroll.Scrolled += MainScroll_Scrolled;
             MainScroll.Parallax();
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            MainScroll.Scrolled -= MainScroll_Scrolled;
         }
     }
 }

@@ -36,6 +36,18 @@ namespace IxvaVia.Views
             ListViewEvents.ItemsSource = MainPage.ev.grouped;
             
 
+            // Subscribed once; clears the selection so the row does not stay highlighted after
+            // returning.
+            ListViewEvents.ItemSelected += (b, a) =>
+            {
+                if (a.SelectedItem != null)
+                {
+                    
+
+                    ((ListView)b).SelectedItem = null;
+                }
+            };
+
             ListViewEvents.ItemTapped += async (o, e) =>
             {
                Schedule selectedEvent = (Schedule)e.Item;
@@ -80,17 +92,6 @@ namespace IxvaVia.Views
                         }
                             
                     }
-                    // Each tap adds one more handler, so after several taps several handlers clear
-                    // the selection.
-                    ListViewEvents.ItemSelected += (b, a) =>
-                    {
-                        if (a.SelectedItem != null)
-                        {
-                            
-
-                            ((ListView)b).SelectedItem = null;
-                        }
-                    };
                     // The list passed here is the same instance that OnAppearing later clears when
                     // this page shows again.
                     await Navigation.PushAsync(new EventsDetailPage(selectedEvent, GetImage));

@@ -17,18 +17,18 @@ namespace IxvaVia.Views
             InitializeComponent();
             BindingContext = MainPage.sp;
             ListViewSpeakers.ItemsSource = SpeakerViewModel.Lists;
+            // Subscribed once; clears the selection so the row does not stay highlighted after
+            // returning.
+            ListViewSpeakers.ItemSelected += (s, ea) =>
+            {
+                if (ListViewSpeakers.SelectedItem != null)
+                {
+                    ListViewSpeakers.SelectedItem = null;
+                }
+            } ;
             ListViewSpeakers.ItemTapped += async (sender, e) =>
             {
                 var data = (Data)e.Item;
-                // Subscribed anew on every tap, so handlers accumulate; each clears the selection
-                // so the row does not stay highlighted after returning.
-                ListViewSpeakers.ItemSelected += (s, ea) =>
-                {
-                    if (ListViewSpeakers.SelectedItem != null)
-                    {
-                        ListViewSpeakers.SelectedItem = null;
-                    }
-                } ;
                 await Navigation.PushAsync(new DetailPage(data));
             } ;
         }
