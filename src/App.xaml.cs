@@ -14,5 +14,14 @@ namespace IxvaVia
 
             MainPage = new MainPage();
         }
+
+        /// <summary>
+        /// The loads start once MainPage is set, so a failed load can show its alert over it.
+        /// </summary>
+        protected override void OnStart()
+        {
+            Views.MainPage.ev.GetSchedulesCommand.Execute(null);
+            Views.MainPage.sp.GetSpeakersCommand.Execute(null);
+        }
     }
 }

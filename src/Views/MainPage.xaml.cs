@@ -8,8 +8,8 @@ namespace IxvaVia.Views
     public partial class MainPage : FlyoutPage
     {
         /// <summary>
-        /// The shared view models that the pages bind; their loads start before EventsPage is
-        /// built.
+        /// The shared view models that the pages bind, made before EventsPage is built; App starts
+        /// their loads.
         /// </summary>
         public static EventViewModel ev;
         public static SpeakerViewModel sp;
@@ -18,8 +18,6 @@ namespace IxvaVia.Views
         {
             ev = new EventViewModel();
             sp = new SpeakerViewModel();
-            ev.GetSchedulesCommand.Execute(null);
-            sp.GetSpeakersCommand.Execute(null);
 
             InitializeComponent();
         }
