@@ -30,8 +30,8 @@ namespace IxvaVia.Views
         {
             InitializeComponent();
 
-            // Binding and items both come from the shared MainPage.ev, so the schedule must be
-            // loaded before this page is built.
+            // Binding and items both come from the shared MainPage.ev, so it must exist before this
+            // page is built; the day groups fill in as the schedule loads.
             BindingContext = MainPage.ev;
             ListViewEvents.ItemsSource = MainPage.ev.grouped;
             
