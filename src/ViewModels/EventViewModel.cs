@@ -47,13 +47,13 @@ namespace IxvaVia.ViewModels
 
         }
         ICommand getSchedules;
-        public ICommand GetSchedulesCommand => getSchedules ?? (getSchedules = new Command(async () => await ExecuteSummonSchedule()));
+        public ICommand GetSchedulesCommand => getSchedules ?? (getSchedules = new Command(async () => await ExecuteGetSchedules()));
 
         /// <summary>
         /// Rebuilds both the flat list and the four day groups from a fresh fetch; a call made
         /// while one is running returns at once.
         /// </summary>
-        public async Task ExecuteSummonSchedule()
+        public async Task ExecuteGetSchedules()
         {
             if (IsBusy) return;
 

@@ -26,13 +26,13 @@ namespace IxvaVia.ViewModels
         JsonService jsonService { get; } = new JsonService();
 
         ICommand getSpeakers;
-        public ICommand GetSpeakersCommand => getSpeakers ?? (getSpeakers = new Command(async () => await ExecuteSummonSpeakers()));
+        public ICommand GetSpeakersCommand => getSpeakers ?? (getSpeakers = new Command(async () => await ExecuteGetSpeakers()));
 
         /// <summary>
         /// Refills the speaker list from a fresh fetch; a call made while one is running returns
         /// at once.
         /// </summary>
-        public async Task ExecuteSummonSpeakers()
+        public async Task ExecuteGetSpeakers()
         {
             if (IsBusy) return;
 
