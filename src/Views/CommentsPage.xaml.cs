@@ -19,14 +19,14 @@ namespace IxvaVia.Views
             // The hidden label holds the chosen subject and starts as "Select a subject", so this
             // text doubles as the "nothing picked yet" marker; the name and comment are not
             // checked.
-            if (monkeyNameLabel.Text != "Select a subject")
+            if (subjectLabel.Text != "Select a subject")
             {
                 try
                 {
                     string url = "http://www.comments.example/comment.php";
                     var wb = new WebClient();
                     var data = new NameValueCollection();
-                    data["topic"] = monkeyNameLabel.Text;
+                    data["topic"] = subjectLabel.Text;
                     data["name"] = name.Text;
                     data["comment"] = comments.Text;
                     // UploadValues sends the three fields form-encoded and blocks the UI thread
@@ -39,7 +39,7 @@ namespace IxvaVia.Views
                     // The form is reset only after the upload returns; any exception skips the
                     // reset, leaving the entries as typed, and tells the visitor it was not sent.
                     DisplayAlert("Send!", "Message been successful send", "ok");
-                    monkeyNameLabel.Text = "Select a subject";
+                    subjectLabel.Text = "Select a subject";
                     pick.Title = "Select a subject";
                     name.Text = string.Empty;
                     name.Placeholder = "Enter your name here.";
@@ -66,7 +66,7 @@ namespace IxvaVia.Views
             // Items.
             if (selectedIndex != -1)
             {
-                monkeyNameLabel.Text = picker.Items[selectedIndex];
+                subjectLabel.Text = picker.Items[selectedIndex];
             }
         }
     }

@@ -31,7 +31,7 @@ namespace IxvaVia.Tests
             Assert.Equal(new Dictionary<string, string> { ["topic"] = "Suggestions", ["name"] = "Pat Doe", ["comment"] = "More captions, please." },
                 JsonConvert.DeserializeObject<Dictionary<string, string>>(received.Last()));
             Assert.Equal("Send!", StandInPlatform.Alerts.Last());
-            Assert.Equal("Select a subject", page.FindByName<Label>("monkeyNameLabel").Text);
+            Assert.Equal("Select a subject", page.FindByName<Label>("subjectLabel").Text);
             Assert.Equal("Select a subject", page.FindByName<Picker>("pick").Title);
             Assert.Empty(page.FindByName<Entry>("name").Text);
             Assert.Empty(page.FindByName<Editor>("comments").Text);
