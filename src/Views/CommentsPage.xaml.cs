@@ -31,9 +31,7 @@ namespace IxvaVia.Views
                     data["comment"] = comments.Text;
                     // UploadValues sends the three fields form-encoded and blocks the UI thread
                     // until the server answers.
-                    var response = wb.UploadValues(url, "POST", data);
-                    
-                    string responseInString = System.Text.Encoding.UTF8.GetString(response);
+                    wb.UploadValues(url, "POST", data);
                     wb.Dispose();
 
                     // The form is reset only after the upload returns; any exception skips the

@@ -28,8 +28,7 @@ namespace IxvaVia.Views
             // With no images every photo keeps its XAML defaults: 64x64 at no set position.
             if(images.Count != 0)
             {
-                int count = images.Count;
-                switch (count)
+                switch (images.Count)
                 {
                     case 1:
                         // LayoutFlags is PositionProportional, so x and y are fractions of the
@@ -89,7 +88,6 @@ namespace IxvaVia.Views
 
         void Handle_Tapped(object sender, System.EventArgs e)
         {
-            var image = (RoundImage)sender;
         }
 
 
